@@ -55,6 +55,7 @@ public class CharacterControl : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.DownArrow) || mouseDown){
            if(position0 == positionA && !otherArms){
                position0 = positionB;
+               zLinha=1;
                mouseDown = false;
            }else
            if(position0 == positionB && !otherArms){
