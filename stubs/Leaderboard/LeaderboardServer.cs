@@ -18,7 +18,7 @@ public class LeaderboardServer {
 			HttpListenerContext context;
 			try {
 				context = listener.GetContext();
-			} catch (HttpListenerException) {
+			} catch (Exception) {
 				return;
 			}
 			string[] parts = context.Request.RawUrl.Split('/', StringSplitOptions.RemoveEmptyEntries).Select(Uri.UnescapeDataString).ToArray();
