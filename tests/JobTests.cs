@@ -10,6 +10,7 @@ public class RunningTests : GameTest {
 		var hero = StartGame();
 		Step("0.35");
 		Assert.InRange(hero.transform.position.x, 0.34f, 0.36f);
+		Assert.InRange(hero.difficulty, 1.0104f, 1.0106f);
 		Assert.Equal("1.01", Get<TextMesh>("Difficulty").text);
 		Assert.Equal("1.00", Get<TextMesh>("Embalo").text);
 		Step("Space");
@@ -181,11 +182,13 @@ public class ScoreTests : GameTest {
 		Step("0.02");
 		Assert.Equal("1,234", Get<TextMesh>("Score").text);
 		var zone = Find("ScoreZone");
-		Meet("z1").transform.position = zone.transform.position;
-		Meet("z2").tag = "dropped";
-		Find("Figure z2(Clone)").transform.position = zone.transform.position;
+		foreach (string tag in new[] { "z1", "z2", "zWB" }) {
+			var figure = Meet(tag);
+			figure.transform.position = zone.transform.position;
+			if (tag != "z1") figure.tag = "dropped";
+		}
 		Step("0.02");
-		Assert.Equal(1f, zone.GetComponent<Score>().score);
+		Assert.Equal(2f, zone.GetComponent<Score>().score);
 	}
 }
 
@@ -202,7 +205,6 @@ public class SpawnTests : GameTest {
 		var figure = Find("Figure z1(Clone)");
 		Assert.Same(Find("Main").transform, figure.transform.parent);
 		Assert.Equal(12.21f, figure.transform.position.x);
-		Assert.Contains((figure.transform.position.y, figure.transform.position.z), new[] { (2.1f, 2f), (-0.49f, 1f), (-2.95f, 0f) });
 		hero.difficulty = 5;
 		Step("1.55");
 		Assert.Equal(1, Count("Figure z1(Clone)"));
@@ -212,17 +214,25 @@ public class SpawnTests : GameTest {
 		Assert.Equal(2, Count("Figure z1(Clone)"));
 		Step("0.1");
 		Assert.Equal(3, Count("Figure z1(Clone)"));
+		spawner.seconds = 0.41f;
+		Step("1");
+		var lanes = Engine.Active().Where(g => g.name == "Figure z1(Clone)").Select(g => (g.transform.position.y, g.transform.position.z));
+		Assert.Equal(new[] { (-2.95f, 0f), (-0.49f, 1f), (2.1f, 2f) }, lanes.Distinct().OrderBy(l => l.y));
 	}
 
 	[Fact]
-	public void TheFirstCycleWaitsForTheStart() {
+	public void OnlyTheFirstCycleWaitsForTheStart() {
 		StartGame(calm: false);
+		Get<MovingLeft>("Main").speed = 0;
 		var spawner = Get<SpawnObject>("Spawner z2");
+		spawner.randomWait = false;
 		Step("1.95");
 		Assert.Equal(0, Count("Figure z2(Clone)"));
-		Step("2");
+		Step("1.1");
 		Assert.Equal(1, Count("Figure z2(Clone)"));
 		Assert.InRange(spawner.startRandomTime, 0f, 1f);
+		Step("2.15");
+		Assert.Equal(2, Count("Figure z2(Clone)"));
 	}
 }
 
@@ -321,7 +331,8 @@ public class EffectTests : GameTest {
 		Vector3 at = hero.transform.position + new Vector3(0.25f, 0, 0);
 		Step("0.02");
 		var blood = Engine.Active().Single(g => g.name == "Blood(Clone)").transform;
-		Assert.Equal((at.x, at.y), (blood.position.x, blood.position.y));
+		Assert.Equal(at.x, blood.position.x, 4);
+		Assert.Equal(at.y, blood.position.y, 4);
 		Assert.Equal(-1f, (blood.rotation * Vector3.up).x, 4);
 
 		obstacle.transform.position = new Vector3(50, 50, 0);
