@@ -22,18 +22,21 @@ public abstract class GameTest {
 		Program.Boot();
 	}
 
-	// One step of the example's input; returns what it printed.
-	protected static string Step(string line) {
+	// What the action printed.
+	protected static string Heard(System.Action play) {
 		var printed = new StringWriter();
 		var console = System.Console.Out;
 		System.Console.SetOut(printed);
 		try {
-			Program.Step(line);
+			play();
 		} finally {
 			System.Console.SetOut(console);
 		}
 		return printed.ToString();
 	}
+
+	// One step of the example's input.
+	protected static string Step(string line) => Heard(() => Program.Step(line));
 
 	protected static GameObject Find(string name) => GameObject.Find(name);
 

@@ -345,15 +345,6 @@ public class EffectTests : GameTest {
 }
 
 public class SoundTests : GameTest {
-	static string Heard(System.Action play) {
-		var printed = new System.IO.StringWriter();
-		var console = System.Console.Out;
-		System.Console.SetOut(printed);
-		play();
-		System.Console.SetOut(console);
-		return printed.ToString();
-	}
-
 	[Fact]
 	public void SoundsPlayByIndexOrAtRandomInTheirRange() {
 		Assert.True(Get<AudioSource>("_MenuMusic").isPlaying);
