@@ -2,7 +2,6 @@ using System.Linq;
 using admob;
 using UnityEngine;
 using Xunit;
-using Object = UnityEngine.Object;
 
 public class RunningTests : GameTest {
 	[Fact]
