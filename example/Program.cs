@@ -214,7 +214,7 @@ public static class Program {
 		run.blood = blood;
 		run.speedR = 1;
 		run.speedTurbo = 4;
-		run.speedSlow = -12;
+		run.speedSlow = -1;
 		run.embalo = 1;
 
 		var scoreLabel = Label("Score", "0");

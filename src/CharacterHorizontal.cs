@@ -143,7 +143,7 @@ public class CharacterHorizontal : MonoBehaviour {
 
       // Turbo and throwing end once timeTurbo is no longer negative.
       if(timeTurbo < 0 && turbo){
-          timeTurbo = timeTurbo*embalo*Time.deltaTime;
+          timeTurbo = timeTurbo+embalo*Time.deltaTime;
       }else{
          turbo = false;
          throwing = false;
@@ -152,7 +152,7 @@ public class CharacterHorizontal : MonoBehaviour {
       // Slow ends in the same way once timeSlow is no longer negative.
       if(slow && timeSlow < 0){
          speedR = speedSlow;
-         timeSlow = timeSlow*(1+difficulty)*Time.deltaTime;
+         timeSlow = timeSlow+(1+difficulty)*Time.deltaTime;
       }else{
           slow = false;
       }

@@ -6,16 +6,16 @@ public class Parallax : MonoBehaviour {
    private float tempDiff = 1f;
    
    void LateUpdate () {
-      mover += Time.deltaTime;
+      mover += Time.deltaTime*speed*(tempDiff*0.9f);
 		
-		// Follows difficulty up to 4, then holds 4. The offset is time × speed × difficulty × 0.9,
-		// so speed 0.1 at difficulty 2 moves 0.18 per second.
+		// Follows difficulty up to 4, then holds 4. The offset moves speed × difficulty × 0.9 a
+		// second, so speed 0.1 at difficulty 2 moves 0.18 per second.
 		if (tempDiff < 4){
 			tempDiff = GameObject.Find("Character").GetComponent<CharacterHorizontal>().difficulty;
 		}else{
 			tempDiff =4f;
 		}
-      var bgParallax = new Vector2(mover*speed*(tempDiff*0.9f), 0f);
+      var bgParallax = new Vector2(mover, 0f);
       GetComponent<Renderer>().material.mainTextureOffset = bgParallax;
    }
 }

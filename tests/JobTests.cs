@@ -94,6 +94,16 @@ public class CatchTests : GameTest {
 		Assert.True(missed.GetComponent<Animator>().GetBool("Die"));
 		Assert.Contains("sound: slow", heard);
 		Assert.Contains("sound: die 2", heard);
+
+		// Slow counts 10 x difficulty up at 1 + difficulty a second, turbo 20 up at embalo a second.
+		Step("4.5");
+		Assert.True(hero.slow && hero.turbo);
+		Step("0.5");
+		Assert.False(hero.slow);
+		Step("13.5");
+		Assert.True(hero.turbo);
+		Step("1");
+		Assert.False(hero.turbo || hero.GetComponent<Animator>().GetBool("Throw"));
 	}
 
 	[Fact]
@@ -243,7 +253,7 @@ public class MotionTests : GameTest {
 		Assert.InRange(Find("Main").transform.position.x, -3.06f, -3.03f);
 		Assert.InRange(Find("MainFast").transform.position.x, -12.2f, -12.1f);
 		var background = Engine.Active().Single(g => g.name.StartsWith("Background") && g.name != "Backgrounds");
-		Assert.InRange(background.GetComponent<Renderer>().material.mainTextureOffset.x, 0.09f, 0.095f);
+		Assert.InRange(background.GetComponent<Renderer>().material.mainTextureOffset.x, 0.0895f, 0.0905f);
 	}
 
 	[Fact]
