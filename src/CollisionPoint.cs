@@ -11,7 +11,7 @@ public class CollisionPoint : MonoBehaviour {
 		if(other.gameObject.layer == 8){ //Chamado da layer.
 			ContactPoint2D c = other.contacts[0]; //Pega o primeiro ponto de contato da colisão.
 		 	Quaternion rot 	= Quaternion.FromToRotation(Vector3.up, c.normal);	//Angulo entre eixo y world eo ponto de contato.
-		 	Vector3 pos			= (Vector3)c.point;																	//Converte o ponto de contato de colisão para Vector.
+		 	Vector3 pos			= c.point;																				//Converte o ponto de contato de colisão para Vector.
 		 	Instantiate(blood, pos, rot);																				// Instancia o objeto.
 		 }
 	}

@@ -55,7 +55,7 @@ public class SpawnObject : MonoBehaviour {
         zLinha = 0;
     }
     GameObject newObj;
-    newObj = Instantiate (oSCube) as GameObject; 
+    newObj = Instantiate (oSCube); 
     newObj.transform.position = new Vector3(12.21f, linha,zLinha);
 	newObj.transform.parent = GameObject.Find(objectName).transform; 
    // Difficulty above 3 counts as 3. With seconds 2 and moreTime 0.5, the wait is 2.1 at
