@@ -33,8 +33,7 @@ public class Audio : MonoBehaviour {
 		// Integer Random.Range never returns randomEnd, so the picks run from randomStart to
 		// randomEnd minus 1. Both ends must stay inside som.
 		luck = Random.Range(randomStart,randomEnd);
-		int selectSound = luck;
-		audioS.clip = som[selectSound];
+		audioS.clip = som[luck];
 		audioS.Play();
 	}
 

@@ -42,8 +42,7 @@ public class AudioPlay : MonoBehaviour {
 		}else{
 			luck = Random.Range(0,som.Length);
 		}
-		int selectSound = luck;
-		audioS.clip = som[selectSound];
+		audioS.clip = som[luck];
 		audioS.Play();
 	}
 

@@ -15,7 +15,6 @@ public class Parallax : MonoBehaviour {
 		}else{
 			tempDiff =4f;
 		}
-      var bgParallax = new Vector2(mover, 0f);
-      GetComponent<Renderer>().material.mainTextureOffset = bgParallax;
+      GetComponent<Renderer>().material.mainTextureOffset = new Vector2(mover, 0f);
    }
 }
