@@ -52,12 +52,12 @@ public class MovingObstacle : MonoBehaviour {
 		if(randomize){
 			// Picks a top above a random middle and a bottom below it, inside the limits, only
 			// once.
-			float minNum = Random.Range(minHeightLimit, maxHeightLimit);
-			float maxNum = Random.Range(minNum, maxHeightLimit);		
-			float minNum2 = Random.Range(minHeightLimit, minNum);
+			float middle = Random.Range(minHeightLimit, maxHeightLimit);
+			float top = Random.Range(middle, maxHeightLimit);		
+			float bottom = Random.Range(minHeightLimit, middle);
 
-			maxHeight =maxNum;
-			minHeight =minNum2;
+			maxHeight =top;
+			minHeight =bottom;
 
 			randomize = false;
 		}

@@ -6,7 +6,7 @@ public class Rolate : MonoBehaviour {
    public int maxSpeed;
    private int minSpeed;
    public Vector3[] tipoVector;
-   bool vf = true;
+   bool rising = true;
    public bool sentido = true;
 
    void Start () {
@@ -21,17 +21,17 @@ public class Rolate : MonoBehaviour {
         // on the frame rate.
         minSpeed = maxSpeed * -1;
         print(gSpeed);
-        if(vf){
+        if(rising){
            gSpeed++;
            if(gSpeed >= maxSpeed){
-              vf = false;
+              rising = false;
            }
         }
         
-        if(!vf){
+        if(!rising){
            gSpeed--;
            if(gSpeed <= minSpeed){
-              vf = true;
+              rising = true;
            }
         }
 

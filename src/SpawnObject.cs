@@ -10,7 +10,7 @@ public class SpawnObject : MonoBehaviour {
    public float randomTimeWait;
    public float seconds;
    private	float moreTime;
-   private bool spawming;
+   private bool spawning;
    public int sorte;
    public float linha;
    public float zLinha;
@@ -22,12 +22,12 @@ public class SpawnObject : MonoBehaviour {
    /// A new cycle starts only after the previous one ends, so each cycle spawns one object.
    /// </summary>
    void LateUpdate () {
-      if(!spawming){
-         StartCoroutine(Spawming());
+      if(!spawning){
+         StartCoroutine(Spawning());
       }
 	}
-   IEnumerator Spawming () {
-      spawming = true;
+   IEnumerator Spawning () {
+      spawning = true;
       if (randomWait){
          moreTime = Random.Range (0,randomTimeWait);
       }
@@ -65,6 +65,6 @@ public class SpawnObject : MonoBehaviour {
    diff = 3;
    }
     yield return new WaitForSeconds(seconds+moreTime - (0.4f*diff)); 
-	spawming=false;
+	spawning=false;
         }
 	}
