@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class ClickToWeb : MonoBehaviour {
 
-	public ClickToWeb () {
-	}
-	
 	private void Touched () {
 		
 		// A javascript: URL only works when a browser hosts the game.
